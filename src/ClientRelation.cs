@@ -24,6 +24,8 @@ namespace Model
             modelBuilder.Entity<Model.ClientSection.Client>().HasMany(u => u.ClientLocker).WithOne(u => u.Client).OnDelete(DeleteBehavior.Restrict);
             modelBuilder.Entity<Model.ClientSection.Client>().HasMany(u => u.ClientModule).WithOne(u => u.Client).OnDelete(DeleteBehavior.Restrict);
             modelBuilder.Entity<Model.ClientSection.Client>().HasMany(u => u.ClientBank).WithOne(u => u.Client).OnDelete(DeleteBehavior.Restrict);
+            // Client has no collection of its configurations, so that link is set from their side.
+            modelBuilder.Entity<Model.ClientSection.ClientConfiguration>().HasOne(u => u.Client).WithMany().OnDelete(DeleteBehavior.Restrict);
             // ClientBank is itself a dependent of Client, so a bank has to be cleared of its
             // customer checks, supplier checks and lockers before it can go, and all banks must go
             // before their tenant can.

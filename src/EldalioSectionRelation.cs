@@ -237,6 +237,11 @@ internal static class EldalioSectionRelation
             .WithOne(u => u.RSUploadType)
             .OnDelete(DeleteBehavior.Restrict);
 
+        modelBuilder.Entity<RSAssay>()
+            .HasMany(u => u.RSAssayItem)
+            .WithOne(u => u.RSAssay)
+            .OnDelete(DeleteBehavior.Restrict);
+
         modelBuilder.Entity<RSUnitType>()
           .HasMany(u => u.RSUnit)
           .WithOne(u => u.RSUnitType)

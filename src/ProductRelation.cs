@@ -168,7 +168,11 @@ internal static class ProductRelation
           .WithOne(u => u.ProductUnit)
           .OnDelete(DeleteBehavior.Restrict);
 
-        // Security and handle assays link only to a product unit here, not to a product.
+        // Security and handle assays link to both a product and a product unit.
+        modelBuilder.Entity<Product>()
+         .HasMany(u => u.SecuritProductAssay)
+         .WithOne(u => u.Product)
+         .OnDelete(DeleteBehavior.Restrict);
         modelBuilder.Entity<ProductUnit>()
          .HasMany(u => u.SecuritProductAssay)
          .WithOne(u => u.ProductUnit)
@@ -186,6 +190,20 @@ internal static class ProductRelation
         modelBuilder.Entity<ProductUnit>()
         .HasMany(u => u.HandlerProductAssay)
         .WithOne(u => u.ProductUnit)
+        .OnDelete(DeleteBehavior.Restrict);
+        modelBuilder.Entity<Product>()
+        .HasMany(u => u.HandlerProductAssay)
+        .WithOne(u => u.Product)
+        .OnDelete(DeleteBehavior.Restrict);
+
+        // Client has no collections of prices or price types, so their tenant link is set here.
+        modelBuilder.Entity<ProductPrice>()
+        .HasOne(u => u.Client)
+        .WithMany()
+        .OnDelete(DeleteBehavior.Restrict);
+        modelBuilder.Entity<ProductPriceType>()
+        .HasOne(u => u.Client)
+        .WithMany()
         .OnDelete(DeleteBehavior.Restrict);
     }
 

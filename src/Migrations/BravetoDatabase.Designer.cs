@@ -3,13 +3,20 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Model;
 
 #nullable disable
 
 namespace Model.Migrations
 {
+    [DbContext(typeof(SqlContext))]
+    [Migration("20240817180907_BravetoDatabase")]
     public partial class BravetoDatabase : Migration
     {
+        // Creates none of the tables that Down drops: their CREATE TABLE statements are not kept here.
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+        }
 
         protected override void Down(MigrationBuilder migrationBuilder)
         {

@@ -1,3 +1,4 @@
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
@@ -5,6 +6,8 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Model.Migrations
 {
     /// <inheritdoc />
+    [DbContext(typeof(SqlContext))]
+    [Migration("20250601000000_SalesBillShipmentExpenses")]
     public class SalesBillShipmentExpenses : Migration
     {
         /// <inheritdoc />

@@ -9,8 +9,6 @@ using Model;
 namespace Model.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(SqlContext))]
-    [Migration("20250419115325_SellerNewVersion")]
     public partial class SellerNewVersion : Migration
     {
     }

@@ -1,4 +1,3 @@
-using Core.Attribute;
 using Core.Interface;
 using Model.EldalioSection.HandlerSegment.PriceList;
 using Model.EldalioSection.RSSegment.PriceList;

@@ -1,4 +1,3 @@
-using Core.Attribute;
 using Core.Interface;
 using Model.EldalioSection.HandlerSegment.Assay;
 using Model.EldalioSection.RSSegment.Assay;

@@ -1,8 +1,6 @@
-using Core.Attribute;
 using Core.Interface;
 using Model.ClientSection;
 using Model.CustomerSection;
-using Model.StockTransactionSection.DailyCost;
 using Model.StockTransactionSection.Invoice;
 using System;
 using System.ComponentModel.DataAnnotations;

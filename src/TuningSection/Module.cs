@@ -1,5 +1,3 @@
-using Core.Attribute;
-using Core.Cache;
 using Core.Enum.Table;
 using Core.Interface;
 using Microsoft.EntityFrameworkCore;

@@ -1,4 +1,3 @@
-using Core.Attribute;
 using Core.Enum.Table;
 using Core.Interface;
 using Model.ClientSection;

@@ -1,4 +1,3 @@
-using Core.Attribute;
 using Core.Interface;
 using Model.ClientSection;
 using Model.ProductSection;

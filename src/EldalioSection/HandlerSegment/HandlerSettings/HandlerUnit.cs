@@ -1,0 +1,11 @@
+using Core.Interface;
+
+namespace Model.EldalioSection.HandlerSegment.HandlerSettings;
+
+/// <summary>
+/// A Handler unit setting, used by Handler assay items.
+/// </summary>
+public class HandlerUnit : BasicClientUserTable, IUserOperationInterface, IClientInterface
+{
+    public int HandlerUnitId { get; set; }
+}

@@ -1,0 +1,8 @@
+namespace Model.EldalioSection.HandlerSegment.SqlView;
+
+/// <summary>
+/// Keyless row read from the database view SV_HandlerPriceList; no line reads a column of it.
+/// </summary>
+public class SV_HandlerPriceList
+{
+}
