@@ -23,6 +23,7 @@ public class SchemaTests
         Assert.DoesNotContain("CASCADE", script);
         Assert.Equal(65, script.Split("CREATE UNIQUE INDEX [IX_").Count(s => s.Contains("_Code_ClientId] ON")));
         Assert.Contains("CREATE UNIQUE INDEX [IX_Products_BarCode_ClientId] ON [Products] ([BarCode], [ClientId]) WHERE BarCode IS NOT NULL", script);
+        Assert.Contains("ON [CustomerBankChecks] ([CollectionClientMoneyTransactionId]) WHERE CollectionClientMoneyTransactionId IS NOT NULL", script);
 
         // The views are mapped and read, never created; the raw-SQL results are mapped to nothing.
         Assert.DoesNotContain("VIEW", script);
