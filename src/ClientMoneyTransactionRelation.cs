@@ -24,7 +24,6 @@ internal static class ClientMoneyTransactionRelation
             .WithMany()
             .OnDelete(DeleteBehavior.Restrict);
 
-
         // The cash and visa sides of a customer transaction each take their own ledger entry.
         modelBuilder.Entity<CustomerMoneyTransaction>()
             .HasOne<ClientMoneyTransaction>()
@@ -43,7 +42,6 @@ internal static class ClientMoneyTransactionRelation
             .WithMany()
             .HasForeignKey(u => u.ClientMoneyTransactionId)
             .OnDelete(DeleteBehavior.Restrict);
-
 
         // A cheque has the entry it was received with and, once collected, the entry of its collection.
         modelBuilder.Entity<CustomerBankCheck>()

@@ -28,7 +28,6 @@ internal static class CustomerSectionRelation
             .WithOne(u => u.ReturnedSalesBill)
             .OnDelete(DeleteBehavior.Restrict);
 
-
         // A customer cheque can be passed on to a supplier and recorded in the supplier's ledger.
         modelBuilder.Entity<Supplier>()
             .HasMany(u => u.CustomerBankCheck)

@@ -93,7 +93,6 @@ internal static class StockTransactionSectionRelation
             .WithOne(u => u.SalesBillItem)
             .OnDelete(DeleteBehavior.Restrict);
 
-
         // Client has no collections of the sales documents, so their tenant and branch links are set here.
         modelBuilder.Entity<SalesBill>()
             .HasOne(u => u.Client)

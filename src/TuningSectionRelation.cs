@@ -27,7 +27,6 @@ internal static class TuningSectionRelation
             .WithOne(u => u.Town)
             .OnDelete(DeleteBehavior.Restrict);
 
-
         // Each location level is referenced on its own by stocks, branches and supplier companies.
         modelBuilder.Entity<Country>()
             .HasMany(u => u.ClientStock)
@@ -88,7 +87,6 @@ internal static class TuningSectionRelation
             .HasMany(u => u.SupplierCompany)
             .WithOne(u => u.Township)
             .OnDelete(DeleteBehavior.Restrict);
-
 
         // Client has no Country navigation, so its key is a shadow property.
         modelBuilder.Entity<Country>()
