@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Model.EldalioSection;
 using Model.EldalioSection.HandlerSegment.Assay;
+using Model.EldalioSection.HandlerSegment.HandlerSettings;
 using Model.EldalioSection.HandlerSegment.PriceList;
 using Model.EldalioSection.RSSegment.Assay;
 using Model.EldalioSection.RSSegment.PriceList;
@@ -254,9 +255,9 @@ internal static class EldalioSectionRelation
             .WithOne(u => u.HandlerPriceList)
             .OnDelete(DeleteBehavior.Restrict);
 
-        modelBuilder.Entity<SecuritUnit>()
-          .HasMany(u => u.SecuritAssayItem)
-          .WithOne(u => u.SecuritUnit)
+        modelBuilder.Entity<HandlerUnit>()
+          .HasMany(u => u.HandlerAssayItem)
+          .WithOne(u => u.HandlerUnit)
           .OnDelete(DeleteBehavior.Restrict);
 
         // Handler estimates restrict both child tables, matching the security estimates.

@@ -125,7 +125,8 @@ public class ProductLineTests
         t.Own(new HandlerPriceListItem { HandlerPriceList = list });
         t.Own(new HandlerProductPriceListItem { HandlerPriceList = list, Product = handle, ProductUnit = piece });
         var assay = t.Own(new HandlerAssay { HandlerPriceList = list, ClientStockId = t.StockId, Seller = t.Own(new Seller { Name = "Sami" }), AssayStatus = t.Own(new AssayStatus()) });
-        t.Own(new HandlerAssayItem { HandlerAssay = assay, HandlerUnit = t.Own(new HandlerUnit()), Width = 1.2f, Height = 2, Amount = 3 });
+        var unit = t.Own(new HandlerUnit());
+        t.Own(new HandlerAssayItem { HandlerAssay = assay, HandlerUnit = unit, Width = 1.2f, Height = 2, Amount = 3 });
         t.Own(new HandlerProductAssay { HandlerAssay = assay, Product = handle, ProductUnit = piece, Count = 4 });
         t.Save();
 
@@ -141,5 +142,9 @@ public class ProductLineTests
         Assert.Equal((1.2f, 3), (saved.HandlerAssayItem.Single().Width, saved.HandlerAssayItem.Single().Amount));
         Assert.NotNull(saved.HandlerAssayItem.Single().HandlerUnit);
         Assert.Equal((4f, piece.ProductUnitId), (saved.HandlerProductAssay.Single().Count, saved.HandlerProductAssay.Single().ProductUnit.ProductUnitId));
+        Assert.Equal(1.2f, t.Db.HandlerUnits.Include(u => u.HandlerAssayItem).Single().HandlerAssayItem.Single().Width);
+        t.Db.ChangeTracker.Clear();
+        t.Db.Remove(t.Db.HandlerUnits.Find(unit.HandlerUnitId)!);
+        t.Refused();
     }
 }

@@ -1,4 +1,5 @@
 using Core.Interface;
+using Model.EldalioSection.HandlerSegment.Assay;
 
 namespace Model.EldalioSection.HandlerSegment.HandlerSettings;
 
@@ -8,4 +9,6 @@ namespace Model.EldalioSection.HandlerSegment.HandlerSettings;
 public class HandlerUnit : BasicClientUserTable, IUserOperationInterface, IClientInterface
 {
     public int HandlerUnitId { get; set; }
+
+    public virtual ICollection<HandlerAssayItem> HandlerAssayItem { get; set; } = new List<HandlerAssayItem>();
 }
