@@ -460,7 +460,7 @@ namespace Model
             // of alef fold to plain alef and teh marbuta folds to heh, so spelling variants of the
             // same word match. Diacritics, tatweel-like marks and listed punctuation are deleted
             // outright, so the result can be shorter than the input.
-            return input.ToLower()
+            return input.ToLowerInvariant()
 
                 .Replace(" ", "")
                 .Replace("أ", "ا")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Microsoft.EntityFrameworkCore;
 using Model.ClientSection;
 using Model.ProductSection;
@@ -76,6 +77,12 @@ public class CatalogueTests
         Assert.Equal("مرحبا", CustomDBFunction.ReplaceAndLower("مَرْحَبًا"));
         Assert.Equal("محمد", CustomDBFunction.ReplaceAndLower("مُحَمَّد"));
         Assert.Null(CustomDBFunction.ReplaceAndLower(null));
+
+        // The fold must not follow the machine's culture: under Turkish casing "I" would become a dotless "ı".
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("tr-TR");
+        try { Assert.Equal("istanbul", CustomDBFunction.ReplaceAndLower("ISTANBUL")); }
+        finally { CultureInfo.CurrentCulture = culture; }
     }
 
     [Fact]
