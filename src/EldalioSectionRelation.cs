@@ -44,11 +44,6 @@ internal static class EldalioSectionRelation
             .WithOne(u => u.UPVCUnit)
             .OnDelete(DeleteBehavior.Restrict);
 
-        modelBuilder.Entity<UPVCUnit>()
-            .HasMany(u => u.UPVCAssayItem)
-            .WithOne(u => u.UPVCUnit)
-            .OnDelete(DeleteBehavior.Restrict);
-
         // An item points to UPVCUnit twice, once as UPVCUnit and once as UPVCHaliq. Naming both
         // navigation pairs keeps the two foreign keys apart, and Restrict avoids two cascade paths
         // from one unit to one item, which SQL Server rejects.
