@@ -35,7 +35,6 @@ using Model.EldalioSection.HandlerSegment.HandlerSettings;
 using Model.EldalioSection.HandlerSegment.PriceList;
 using Model.EldalioSection.HandlerSegment.SqlView;
 using Model.EldalioSection;
-using Model.SellerSection;
 using Model.ExpenseSection;
 using Model.ShipmentSection;
 using static Model.linqModel.SqlModel._SqlFunction.SqlFunctionModel;
