@@ -140,7 +140,7 @@ namespace Model
         public DbSet<SalesBill> SalesBills { get; set; }
         public DbSet<SalesBillItem> SalesBillItems { get; set; }
         public DbSet<SalesBillPayment> SalesBillPayments { get; set; }
-        public DbSet<Model.StockTransactionSection.Sales.ReturnedSalesBill> ReturnedSalesBills { get; set; }
+        public DbSet<ReturnedSalesBill> ReturnedSalesBills { get; set; }
         public DbSet<ReturnedSalesBillItem> ReturnedSalesBillItems { get; set; }
 
         public DbSet<PurchaseInvoice> PurchaseInvoices { get; set; }

@@ -29,7 +29,7 @@ namespace Model.StockTransactionSection.Sales
 
         public virtual ReturnedSalesBill ReturnedSalesBill { get; set; }
 
-        public virtual Model.StockTransactionSection.Sales.SalesBillItem SalesBillItem { get; set; }
+        public virtual SalesBillItem SalesBillItem { get; set; }
 
     }
 }
